@@ -1,7 +1,5 @@
 using System;
 using BIT.DELO.RestApiManager.Attributes;
-using BIT.DELO.RestApiManager.Exceptions;
-using BIT.DELO.RestApiManager.ExpressionToCollectionVisitors;
 using BIT.DELO.RestApiManager.Models;
 
 namespace BIT.DELO.RestApiManager.ApiModels

@@ -18,7 +18,12 @@ internal sealed class EntityApiNameAttribute : Attribute
     /// <summary>
     /// Represents the API expand url for the <see cref="Models.BaseApiEntity"/>
     /// </summary>
-    public string? ExpandApiName { get; }
+    public string? ExpandApiName { get; private set; }
+
+    /// <summary>
+    /// Задаёт <see cref="ExpandApiName"/> именованным аргументом атрибута
+    /// </summary>
+    public string? Path { get => ExpandApiName; set => ExpandApiName = value; }
 
     #endregion
 

@@ -8,11 +8,15 @@ namespace BIT.DELO.RestApiManager.Attributes;
 [AttributeUsage(AttributeTargets.Property)]
 internal class EntityIdentifierAttribute : Attribute
 {
-    public EntityIdentifierAttribute(bool needParentIdentifier = false)
+    /// <param name="needParentIdentifier">Ключ берётся из идентификатора родителя</param>
+    /// <param name="isKey">То же, что needParentIdentifier: ключ записи списка - ключ её владельца</param>
+    /// <param name="isEditable">Принимается для разметки моделей, не используется</param>
+    /// <param name="allowInsert">Принимается для разметки моделей, не используется</param>
+    public EntityIdentifierAttribute(bool needParentIdentifier = false, bool isKey = false, bool isEditable = true, bool allowInsert = true)
     {
         // Set when the key alone does not identify a row and must be combined with the parent
         // identifier.
-        NeedParentIdentifier = needParentIdentifier;
+        NeedParentIdentifier = needParentIdentifier || isKey;
     }
 
     /// <summary>

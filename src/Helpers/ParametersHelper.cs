@@ -12,7 +12,7 @@ namespace BIT.DELO.RestApiManager.Helpers;
 
 internal static class ParametersHelper
 {
-    public static string GenerateIdentifiersString(object identifier)
+    public static string GenerateIdentifiersString(this object identifier)
     {
         return GenerateIdentifiersString(new[] {identifier});
     }

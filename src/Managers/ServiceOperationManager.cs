@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using BIT.DELO.RestApiManager.ApiModels;
-using BIT.DELO.RestApiManager.Exceptions;
 using BIT.DELO.RestApiManager.Helpers;
 using BIT.DELO.RestApiManager.Interfaces;
 using BIT.DELO.RestApiManager.Models;

@@ -1,4 +1,5 @@
 using System.Reflection;
+using System.Runtime.CompilerServices;
 
 using BIT.DELO.RestApiManager.Attributes;
 using BIT.DELO.RestApiManager.Helpers;
@@ -47,7 +48,7 @@ namespace BIT.DELO.RestApiManager.Models
         /// <param name="baseEntity"></param>
         /// <param name="name"></param>
         /// <returns></returns>
-        public static T? GetValue<T>(BaseApiEntity baseEntity, string name)
+        public static T? GetValue<T>(BaseApiEntity baseEntity, [CallerMemberName] string name = "")
         {
             // Conversion uses the underlying type of Nullable<T>, because Convert.ChangeType
             // cannot target Nullable<T> itself; for T = long? a stored int 5 becomes 5L.
@@ -61,15 +62,39 @@ namespace BIT.DELO.RestApiManager.Models
         }
 
         /// <summary>
+        /// Получить значение поля этой сущности; без имени - поля, названного по вызывающему свойству
+        /// </summary>
+        protected T? GetValue<T>([CallerMemberName] string name = "") => GetValue<T>(this, name);
+
+        /// <summary>
         /// Установить значение поля
         /// </summary>
         /// <param name="baseEntity"></param>
         /// <param name="name"></param>
         /// <param name="value"></param>
+        [OverloadResolutionPriority(2)]
         protected static void SetValue(BaseApiEntity baseEntity, string name, object value)
         {
             baseEntity[name] = value;
         }
+
+        /// <summary>
+        /// Установить значение поля, названного по вызывающему свойству. Приоритеты перегрузок не дают
+        /// строковому значению связаться с формой, где вторая строка - имя поля, и наоборот
+        /// </summary>
+        [OverloadResolutionPriority(1)]
+        protected static void SetValue(BaseApiEntity baseEntity, object value, [CallerMemberName] string name = "") => SetValue(baseEntity, name, value);
+
+        /// <summary>
+        /// Установить значение поля этой сущности по имени
+        /// </summary>
+        [OverloadResolutionPriority(1)]
+        protected void SetValue(string name, object value) => SetValue(this, name, value);
+
+        /// <summary>
+        /// Установить значение поля этой сущности, названного по вызывающему свойству
+        /// </summary>
+        protected void SetValue(object value, [CallerMemberName] string name = "") => SetValue(this, name, value);
 
         /// <summary>
         /// A permanent identifier may be written only once: a positive long, or a string that
@@ -118,6 +143,24 @@ namespace BIT.DELO.RestApiManager.Models
         }
 
         /// <summary>
+        /// Получить список из поля, названного по вызывающему свойству
+        /// </summary>
+        protected static BaseEntityList<T> GetEntityList<T>(BaseApiEntity baseEntity, ref BaseEntityList<T>? pField, [CallerMemberName] string fieldName = "")
+            where T : BaseApiEntity => GetEntityList(baseEntity, fieldName, ref pField);
+
+        /// <summary>
+        /// Получить список этой сущности по имени поля
+        /// </summary>
+        protected BaseEntityList<T> GetEntityList<T>(string fieldName, ref BaseEntityList<T>? pField)
+            where T : BaseApiEntity => GetEntityList(this, fieldName, ref pField);
+
+        /// <summary>
+        /// Получить список этой сущности из поля, названного по вызывающему свойству
+        /// </summary>
+        protected BaseEntityList<T> GetEntityList<T>(ref BaseEntityList<T>? pField, [CallerMemberName] string fieldName = "")
+            where T : BaseApiEntity => GetEntityList(this, fieldName, ref pField);
+
+        /// <summary>
         /// Установить список
         /// </summary>
         /// <typeparam name="T"></typeparam>
@@ -138,6 +181,24 @@ namespace BIT.DELO.RestApiManager.Models
             baseEntity[fieldName] = value.Select(el => el.BaseEntity).ToList();
             pField = value;
         }
+
+        /// <summary>
+        /// Установить список в поле, названное по вызывающему свойству
+        /// </summary>
+        protected static void SetEntityList<T>(BaseApiEntity baseEntity, ref BaseEntityList<T>? pField, BaseEntityList<T> value, [CallerMemberName] string fieldName = "")
+            where T : BaseApiEntity => SetEntityList(baseEntity, fieldName, ref pField, value);
+
+        /// <summary>
+        /// Установить список этой сущности по имени поля
+        /// </summary>
+        protected void SetEntityList<T>(string fieldName, ref BaseEntityList<T>? pField, BaseEntityList<T> value)
+            where T : BaseApiEntity => SetEntityList(this, fieldName, ref pField, value);
+
+        /// <summary>
+        /// Установить список этой сущности в поле, названное по вызывающему свойству
+        /// </summary>
+        protected void SetEntityList<T>(ref BaseEntityList<T>? pField, BaseEntityList<T> value, [CallerMemberName] string fieldName = "")
+            where T : BaseApiEntity => SetEntityList(this, fieldName, ref pField, value);
 
 
         /// <summary>

@@ -14,7 +14,7 @@ public class RequestAnswer : IRequestAnswer
     /// <summary>
     /// Every public constructor funnels here; a null status means no HTTP exchange took place.
     /// </summary>
-    protected RequestAnswer(string errorMessage, Exception exception, HttpStatusCode? statusCode)
+    protected RequestAnswer(string errorMessage, Exception exception = null, HttpStatusCode? statusCode = null)
     {
         StatusCode = statusCode;
         ErrorMessage = errorMessage;

@@ -4,7 +4,6 @@ using System;
 using System.Net;
 using System.Text;
 
-using BIT.DELO.RestApiManager.Controllers;
 using BIT.DELO.RestApiManager.Interfaces;
 
 /// <summary>

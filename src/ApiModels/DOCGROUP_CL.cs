@@ -1,8 +1,8 @@
-using SOLDEVO.DELO.RestApiManager.Models;
+using BIT.DELO.RestApiManager.Models;
 
 using System;
 
-namespace SOLDEVO.DELO.RestApiManager.ApiModels;
+namespace BIT.DELO.RestApiManager.ApiModels;
 /// <summary>
 /// The null second argument marks this type as fetched on its own rather than as a named child list
 /// of another entity, unlike DOC_DEFAULT_VALUE, which passes "DOC_DEFAULT_VALUE_List".

@@ -1,8 +1,8 @@
-using SOLDEVO.DELO.RestApiManager.Models;
+using BIT.DELO.RestApiManager.Models;
 
 using System;
 
-namespace SOLDEVO.DELO.RestApiManager.ApiModels;
+namespace BIT.DELO.RestApiManager.ApiModels;
 /// <summary>
 /// The null list name means this type is not addressed as a child list of another entity.
 /// </summary>

@@ -1,8 +1,8 @@
-using SOLDEVO.DELO.RestApiManager.Models;
+using BIT.DELO.RestApiManager.Models;
 
 using System;
 
-namespace SOLDEVO.DELO.RestApiManager.ApiModels;
+namespace BIT.DELO.RestApiManager.ApiModels;
 /// <summary>
 /// DOC_EXE items are addressed as "DOC_EXE_List" under their parent, and ISN_DOC is the parent key.
 /// </summary>

@@ -1,6 +1,6 @@
-using SOLDEVO.DELO.RestApiManager.Models;
+using BIT.DELO.RestApiManager.Models;
 
-namespace SOLDEVO.DELO.RestApiManager.ApiModels;
+namespace BIT.DELO.RestApiManager.ApiModels;
 /// <summary>
 /// The second argument names the list under which these items sit inside a DOCGROUP_CL.
 /// </summary>

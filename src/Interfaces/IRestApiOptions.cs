@@ -1,0 +1,8 @@
+namespace BIT.DELO.RestApiManager.Interfaces;
+
+/// <summary>
+///     Настройки для работы библиотеки
+/// </summary>
+public interface IRestApiOptions : IRequestSenderManagerOptions, IRequestManagerOptions
+{
+}
