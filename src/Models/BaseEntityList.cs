@@ -34,7 +34,7 @@ public class BaseEntityList<TEntity> : List<TEntity>, IChangeable
     /// <summary>
     ///     Удаляемые сущности
     /// </summary>
-    public IEnumerable<BaseEntity> DeleteItems => _baseEntityList.Where(el => !this.Contains<BaseEntity>(el));
+    public IEnumerable<BaseEntity> DeleteItems => _baseEntityList.Where(el => !this.Select(item => item.BaseEntity).Contains(el));
 
     /// <summary>
     /// Commits each item, then takes the current items as the new baseline, so NewItems and
