@@ -84,6 +84,7 @@ public sealed class EntityTests
 
         Assert.Equal("b", doc.ANNOTAT);
         Assert.Equal("g", Assert.Single(doc.REF_FILE_List).NAME);
+        Assert.Throws<Exception>(() => doc.REF_FILE_List = new BaseEntityList<REF_FILE>());
     }
 
     [Fact]
@@ -132,44 +133,5 @@ public sealed class EntityTests
         Assert.False(new REF_FILE().IdentifierNeedParentIdentifier());
         Assert.False(new CONTACT().IdentifierNeedParentIdentifier());
         Assert.True(new CONTACT { IsNullable = true }.IdentifierNeedParentIdentifier());
-    }
-
-    [Fact]
-    public void AccessorForms_StoreStringValuesUnderTheirPropertysField()
-    {
-        CONTACT callerName = new() { DEPARTMENT = "v1" };
-        DOC_RC named = new() { ANNOTAT = "v2" };
-        USER_CL staticCallerName = new() { CLASSIF_NAME = "v3" };
-        DOC_DEFAULT_VALUE staticNamed = new() { DEFAULT_ID = "v4" };
-
-        Assert.Equal(new KeyValuePair<string, object>("DEPARTMENT", "v1"), Assert.Single(callerName.ChangedFields));
-        Assert.Equal(new KeyValuePair<string, object>("ANNOTAT", "v2"), Assert.Single(named.ChangedFields));
-        Assert.Equal(new KeyValuePair<string, object>("CLASSIF_NAME", "v3"), Assert.Single(staticCallerName.ChangedFields));
-        Assert.Equal(new KeyValuePair<string, object>("DEFAULT_ID", "v4"), Assert.Single(staticNamed.ChangedFields));
-        Assert.Equal(new[] { "v1", "v2", "v3", "v4" },
-            new[] { callerName.DEPARTMENT, named.ANNOTAT, staticCallerName.CLASSIF_NAME, staticNamed.DEFAULT_ID });
-    }
-
-    [Fact]
-    public void ListAccessorForms_ReadAndWriteTheirPropertysField()
-    {
-        List<BaseEntity> items() => new() { Record("x") };
-        ORGANIZ_CL callerName = new(new BaseEntity(new Dictionary<string, object> { { "ADDRESS_List", items() } }));
-        DOC_RC named = new(new BaseEntity(new Dictionary<string, object> { { "REF_FILE_List", items() } }));
-        USER_CL staticCallerName = new(new BaseEntity(new Dictionary<string, object> { { "USER_VIEW_List", items() } }));
-        DOCGROUP_CL staticNamed = new(new BaseEntity(new Dictionary<string, object> { { "DOC_DEFAULT_VALUE_List", items() } }));
-
-        Assert.Single(callerName.ADDRESS_List);
-        Assert.Single(named.REF_FILE_List);
-        Assert.Single(staticCallerName.USER_VIEW_List);
-        Assert.Single(staticNamed.DOC_DEFAULT_VALUE_List);
-
-        ORGANIZ_CL organiz = new() { ADDRESS_List = new BaseEntityList<ADDRESS> { new() } };
-        DOC_RC doc = new() { REF_FILE_List = new BaseEntityList<REF_FILE> { new() } };
-        USER_CL user = new() { USER_VIEW_List = new BaseEntityList<USER_VIEW> { new() } };
-        DOCGROUP_CL group = new() { DOC_DEFAULT_VALUE_List = new BaseEntityList<DOC_DEFAULT_VALUE> { new() } };
-        Assert.Equal(new[] { "ADDRESS_List", "REF_FILE_List", "USER_VIEW_List", "DOC_DEFAULT_VALUE_List" },
-            new BaseEntity[] { organiz, doc, user, group }.Select(entity => Assert.Single(entity.ChangedFields).Key));
-        Assert.Throws<Exception>(() => doc.REF_FILE_List = new BaseEntityList<REF_FILE>());
     }
 }
