@@ -4,10 +4,10 @@ using BIT.DELO.RestApiManager.Models;
 namespace BIT.DELO.RestApiManager.ApiModels
 {
     /// <summary>
-    /// The entity name differs from the class name, while the list name follows the class; both
-    /// strings must match the API as written.
+    /// Both the entity name and the list name follow the class; both strings must match the API as
+    /// written.
     /// </summary>
-    [EntityApiName("USERDEP_EMAIL", "USERDEP_List")]
+    [EntityApiName("USERDEP", "USERDEP_List")]
     public sealed class USERDEP : BaseApiEntity
     {
         /// <summary>

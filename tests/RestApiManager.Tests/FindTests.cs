@@ -27,6 +27,7 @@ public sealed class FindTests(ServerFixture server) : ServerTests(server)
         Assert.Equal(annotat, doc.ANNOTAT);
         Assert.Equal("a.txt", doc.REF_FILE_List.Single().NAME);
         Assert.Equal(doc.ISN_DOC, doc.REF_FILE_List.Single().ISN_REF_DOC);
+        Assert.Equal("0.1.", (await api.FindAsync<USERDEP>()).Entities.Single().DUE);
     }
 
     [Fact]
