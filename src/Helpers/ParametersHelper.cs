@@ -37,15 +37,15 @@ internal static class ParametersHelper
     }
 
     /// <summary>
-    /// Entries with blank keys are dropped and values are not escaped, so {"Name":"x"} becomes
-    /// {"Name":"x"} as raw text. Null is returned when nothing remains.
+    /// Entries with blank keys are dropped and values are written as JSON strings, so the value a"b
+    /// of Name gives {"Name":"a\"b"}. Null is returned when nothing remains.
     /// </summary>
     public static string GenerateCriteriaString(IReadOnlyDictionary<string, string> criteria)
     {
         if (criteria == null) return default;
         var result = criteria
             .Where(el => !string.IsNullOrWhiteSpace(el.Key))
-            .Select(el => $"\"{el.Key}\":\"{el.Value}\"").ToArray();
+            .Select(el => $"\"{el.Key}\":{JsonConvert.ToString(el.Value)}").ToArray();
         return !result.Any() ? default : $"{{{string.Join(",", result)}}}";
     }
 

@@ -117,7 +117,7 @@ namespace BIT.DELO.RestApiManager.Managers
                             if (string.IsNullOrWhiteSpace(loginResult.UserId))
                             {
                                 var findUser = await _findanager.FindAsync<USER_CL>(
-                                    new Dictionary<string, string> { { "CLASSIF_NAME", " =\\\"" + userLogin + "\\\" " } }, null);
+                                    new Dictionary<string, string> { { "CLASSIF_NAME", " =\"" + userLogin + "\" " } }, null);
                                 if (findUser.Success && findUser.Entities != null && findUser.Entities.Count() == 1)
                                 {
                                     UserId = findUser.Entities.First().ISN_LCLASSIF;

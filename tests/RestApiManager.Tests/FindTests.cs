@@ -11,7 +11,7 @@ public sealed class FindTests(ServerFixture server) : ServerTests(server)
     public async Task FindAsync_FiltersByCriteriaCapsWithTopAndExpandsLists()
     {
         IRestApiManager api = await SignedInAsync();
-        string annotat = Guid.NewGuid().ToString("N");
+        string annotat = Guid.NewGuid().ToString("N") + " \"quoted\" C:\\dir";
         await CreateDocAsync(api, annotat, new REF_FILE { NAME = "a.txt" });
         await CreateDocAsync(api, annotat, new REF_FILE { NAME = "b.txt" });
         await CreateDocAsync(api, "other");

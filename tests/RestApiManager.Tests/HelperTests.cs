@@ -22,7 +22,7 @@ public sealed class HelperTests
     public void GenerateCriteriaString_DropsBlankKeysAndGivesNullWhenNothingRemains()
     {
         Assert.Equal("""{"A":"1","B":" =\"x\" "}""",
-            ParametersHelper.GenerateCriteriaString(new Dictionary<string, string> { { "A", "1" }, { " ", "2" }, { "B", " =\\\"x\\\" " } }));
+            ParametersHelper.GenerateCriteriaString(new Dictionary<string, string> { { "A", "1" }, { " ", "2" }, { "B", " =\"x\" " } }));
         Assert.Null(ParametersHelper.GenerateCriteriaString(new Dictionary<string, string> { { "", "1" } }));
         Assert.Null(ParametersHelper.GenerateCriteriaString(null!));
     }
