@@ -202,8 +202,14 @@ namespace BIT.DELO.RestApiManager.Managers
                 UserId = default;
                 return new RequestAnswer("Ошибка обновления сессии. Нет данных подключения.");
             }
-            var package = new RequestPackage(UrlHelper.MakeUrl(_options.HostUrl, LoginUrlPartRestApi,
-                new Dictionary<string, string> { { "UserName", _userLogin }, { "pass", _userPassword } }));
+            var package = _options.ApiType switch
+            {
+                ApiType.Rest => new RequestPackage(UrlHelper.MakeUrl(_options.HostUrl, LoginUrlPartRestApi,
+                    new Dictionary<string, string> { { "UserName", _userLogin }, { "pass", _userPassword } })),
+                ApiType.OData => new RequestPackage("POST", UrlHelper.MakeUrl(_options.HostUrl, LoginUrlPartODataApi, null),
+                    new JsonContent(new { userName = _userLogin, password = _userPassword, LogonToApplication = new { ApplicationGuid = _options.ApplicationName } }), null),
+                _ => throw new ArgumentOutOfRangeException()
+            };
             await _requestManager.SendPackageAsync(package, true);
             var requestResult = package.Result;
             if (requestResult.Success)

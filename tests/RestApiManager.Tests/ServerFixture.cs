@@ -6,6 +6,7 @@ using BIT.DELO.RestApiManager.Interfaces;
 using BIT.DELO.RestApiManager.Models;
 
 using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.DependencyInjection;
 
 using Xunit;
@@ -50,12 +51,12 @@ public abstract class ServerTests(ServerFixture server) : IDisposable
 
     protected ServerFixture Server { get; } = server;
 
-    protected IRestApiManager Connect(ApiType apiType = ApiType.Rest)
+    protected IRestApiManager Connect(ApiType apiType = ApiType.Rest, string? hostUrl = null)
     {
         ServiceProvider provider = new ServiceCollection()
             .AddDeloRestApi((_, options) =>
             {
-                options.HostUrl = Server.Url;
+                options.HostUrl = hostUrl ?? Server.Url;
                 options.ApiType = apiType;
             })
             .BuildServiceProvider();
@@ -63,6 +64,24 @@ public abstract class ServerTests(ServerFixture server) : IDisposable
         _owned.Add(provider);
         _owned.Add(scope);
         return scope.ServiceProvider.GetRequiredService<IRestApiManager>();
+    }
+
+    /// <summary>
+    /// A host that serves the OData API alone: it answers the OData sign-in and drops every other
+    /// connection, so the client sees a failed send with no content.
+    /// </summary>
+    protected static async Task<WebApplication> ODataOnlyHostAsync()
+    {
+        WebApplication app = WebApplication.Create(["--urls", "http://127.0.0.1:0"]);
+        app.Run(async context =>
+        {
+            if (context.Request.Path == "/identity/api/login")
+                await context.Response.WriteAsync($"{{\"UserId\":\"{SeedUserId}\"}}");
+            else
+                context.Abort();
+        });
+        await app.StartAsync();
+        return app;
     }
 
     protected async Task<IRestApiManager> SignedInAsync(ApiType apiType = ApiType.Rest)

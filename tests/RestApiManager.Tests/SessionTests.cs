@@ -1,6 +1,8 @@
 using BIT.DELO.RestApiManager.ApiModels;
 using BIT.DELO.RestApiManager.Interfaces;
 
+using Microsoft.AspNetCore.Builder;
+
 using Xunit;
 
 namespace RestApiManager.Tests;
@@ -76,12 +78,18 @@ public sealed class SessionTests(ServerFixture server) : ServerTests(server)
     {
         IRestApiManager api = await SignedInAsync(ApiType.OData);
         IRestApiManager closed = Connect();
+        await using WebApplication odataOnly = await ODataOnlyHostAsync();
+        IRestApiManager odataHost = Connect(ApiType.OData, odataOnly.Urls.First());
+        Assert.True((await odataHost.SessionOpenAsync(Login, Password)).Success);
 
         IRequestAnswer renewed = await api.SessionUpdateAsync();
         IRequestAnswer refused = await closed.SessionUpdateAsync();
+        IRequestAnswer renewedOnHost = await odataHost.SessionUpdateAsync();
 
         Assert.True(renewed.Success, renewed.ErrorMessage);
         Assert.True(api.SessionIsActive);
+        Assert.True(renewedOnHost.Success, renewedOnHost.ErrorMessage);
+        Assert.True(odataHost.SessionIsActive);
         Assert.True((await api.FindAsync<USER_CL>()).Success);
         Assert.Equal("Ошибка обновления сессии. Нет данных подключения.", refused.ErrorMessage);
     }
