@@ -28,6 +28,7 @@ internal static class ResponseHelper
     /// </summary>
     private static T DecodeSingle<T>(byte[] value) where T : BaseRestApiAnswer
     {
+        if (value == null) return default;
         var deserializedObject =
             JsonConvert.DeserializeObject<RawApiAnswerPackage>(Encoding.UTF8.GetString(value));
         if (deserializedObject.Error != null) return (T) Activator.CreateInstance(typeof(T), deserializedObject);
@@ -46,7 +47,7 @@ internal static class ResponseHelper
             // The server reports an ended session as plain text, which is not JSON, so it is
             // detected before decoding. The exception thrown here is caught below and becomes an
             // error answer.
-            if (Encoding.UTF8.GetString(sendResult.Content)
+            if (Encoding.UTF8.GetString(sendResult.Content ?? Array.Empty<byte>())
                     .Equals("Сессия завершена", StringComparison.OrdinalIgnoreCase))
                 throw new Exception("Сессия работы с АПИ завершена!");
 
@@ -66,10 +67,8 @@ internal static class ResponseHelper
         }
         catch (Exception ex)
         {
-            // This also catches exceptions from GetString, so null content would throw again from
-            // this handler.
             return new EntitiesRequestAnswer<TEntity>(
-                "Ошибка декодирования ответа <" + Encoding.UTF8.GetString(sendResult.Content) + ">", ex);
+                "Ошибка декодирования ответа <" + Encoding.UTF8.GetString(sendResult.Content ?? Array.Empty<byte>()) + ">", ex);
         }
     }
 }

@@ -90,8 +90,8 @@ namespace BIT.DELO.RestApiManager.Managers
                 await _requestManager.SendPackageAsync(package);
                 var result = package.Result;
                 // The body is parsed before the success check so a server error message can be
-                // returned. An empty or non-JSON body throws here and ends in the catch.
-                var rawResult = JsonConvert.DeserializeObject<RawApiAnswerPackage<decimal[]>>(Encoding.UTF8.GetString(result.Content));
+                // returned. No body gives null here; a non-JSON body throws and ends in the catch.
+                var rawResult = JsonConvert.DeserializeObject<RawApiAnswerPackage<decimal[]>>(Encoding.UTF8.GetString(result.Content ?? Array.Empty<byte>()));
                 if (!result.Success)
                 {
                     return new EntityRequestAnswer<long?>(result.StatusCode, rawResult?.Error?.Message?.Value, result.Exception);

@@ -1,6 +1,8 @@
 using BIT.DELO.RestApiManager.ApiModels;
 using BIT.DELO.RestApiManager.Interfaces;
 
+using Microsoft.AspNetCore.Builder;
+
 using Xunit;
 
 namespace RestApiManager.Tests;
@@ -55,6 +57,8 @@ public sealed class FindTests(ServerFixture server) : ServerTests(server)
         IEntitiesRequestAnswer<DOC_RC> found = await api.GetByIdentifierAsync<DOC_RC>(isnDoc, ["REF_FILE_List"]);
         IEntitiesRequestAnswer<DOCGROUP_CL> group = await api.GetByIdentifierAsync<DOCGROUP_CL>(DocGroup, ["DOC_DEFAULT_VALUE_List"]);
         IEntitiesRequestAnswer<DOC_RC> missing = await api.GetByIdentifierAsync<DOC_RC>(999999L);
+        await using WebApplication odataOnly = await ODataOnlyHostAsync();
+        IEntitiesRequestAnswer<DOC_RC> dropped = await Connect(ApiType.OData, odataOnly.Urls.First()).GetByIdentifierAsync<DOC_RC>(isnDoc);
 
         Assert.Equal("by key", found.Entities.Single().ANNOTAT);
         Assert.Equal("k.txt", found.Entities.Single().REF_FILE_List.Single().NAME);
@@ -62,6 +66,8 @@ public sealed class FindTests(ServerFixture server) : ServerTests(server)
         Assert.False(missing.Success);
         Assert.Equal(System.Net.HttpStatusCode.NotFound, missing.StatusCode);
         Assert.Contains("DOC_RC(999999)", missing.ErrorMessage);
+        Assert.False(dropped.Success);
+        Assert.IsType<HttpRequestException>(dropped.Exception);
     }
 
     [Fact]
