@@ -127,7 +127,8 @@ public class BaseEntity
 
         // The matching pairs are copied with ToArray before the loop, because replacing values
         // inside parsedObject while enumerating it would throw.
-        foreach ((string key, object value) in parsedObject?.Where(el => el.Value is JArray).ToArray() ?? Array.Empty<KeyValuePair<string, object>>())
+        // Only arrays of objects are child lists; arrays of plain values or of arrays stay as they are.
+        foreach ((string key, object value) in parsedObject?.Where(el => el.Value is JArray array && array.All(t => t is JObject)).ToArray() ?? Array.Empty<KeyValuePair<string, object>>())
         {
             // если значение - массив, то парсим его
             if (value is JArray jArray)

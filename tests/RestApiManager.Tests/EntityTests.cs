@@ -1,6 +1,8 @@
 using BIT.DELO.RestApiManager.ApiModels;
 using BIT.DELO.RestApiManager.Models;
 
+using Newtonsoft.Json.Linq;
+
 using Xunit;
 
 namespace RestApiManager.Tests;
@@ -85,6 +87,18 @@ public sealed class EntityTests
         Assert.Equal("b", doc.ANNOTAT);
         Assert.Equal("g", Assert.Single(doc.REF_FILE_List).NAME);
         Assert.Throws<Exception>(() => doc.REF_FILE_List = new BaseEntityList<REF_FILE>());
+    }
+
+    [Fact]
+    public void Parse_MakesChildListsOfObjectArraysAndKeepsPlainArrays()
+    {
+        BaseEntity parsed = BaseEntity.Parse<BaseEntity>(JObject.Parse(
+            """{"odata.id":"x","CODES":["a",1],"GRID":[[1]],"REF_FILE_List":[{"NAME":"f"}]}"""));
+
+        Assert.Null(parsed["odata.id"]);
+        Assert.Equal(new JToken[] { "a", 1 }, (JArray)parsed["CODES"], JToken.EqualityComparer);
+        Assert.IsType<JArray>(parsed["GRID"]);
+        Assert.Equal("f", Assert.Single((List<BaseEntity>)parsed["REF_FILE_List"])["NAME"]);
     }
 
     [Fact]
