@@ -56,7 +56,7 @@ namespace BIT.DELO.RestApiManager.Managers
             CancellationToken token = _sendThreadCancellationTokenSource.Token;
             for (int i = 0; i < _options.CountSendThreads; i++)
             {
-                _tasks.Add(Task.Run(async () => await SendThreadAsync(token), token));
+                _tasks.Add(Task.Run(async () => await SendThreadAsync(token)));
             }
         }
         #endregion
@@ -72,19 +72,20 @@ namespace BIT.DELO.RestApiManager.Managers
                 lock (_syncRoot)
                 {
                     // After Dispose, packages are failed at once rather than queued, because no
-                    // worker would ever take them.
+                    // worker would ever take them. The check and the enqueue share _syncRoot with
+                    // Dispose, so a queued package is always drained by it.
                     if (_isDisposed)
                     {
                         package.Result = new SendResponse(new ObjectDisposedException(nameof(RequestSenderManager)));
                         return;
                     }
-                }
-                lock (_queueSyncRoot)
-                {
-                    _packagesQueue.Enqueue(package);
-                    // Wakes every worker blocked in Monitor.Wait. Any worker may take the package,
-                    // so send order across workers is not guaranteed.
-                    Monitor.PulseAll(_queueSyncRoot);
+                    lock (_queueSyncRoot)
+                    {
+                        _packagesQueue.Enqueue(package);
+                        // Wakes every worker blocked in Monitor.Wait. Any worker may take the package,
+                        // so send order across workers is not guaranteed.
+                        Monitor.PulseAll(_queueSyncRoot);
+                    }
                 }
                 package.Wait();
             });
@@ -121,10 +122,13 @@ namespace BIT.DELO.RestApiManager.Managers
                         bool isDequeue = _packagesQueue.TryDequeue(out package);
                         if (isDequeue == false)
                         {
-                            // Monitor.Wait releases the queue lock while waiting. The continue
-                            // re-checks the cancellation token, so a PulseAll from Dispose lets
-                            // the worker exit.
-                            Monitor.Wait(_queueSyncRoot);
+                            // Monitor.Wait releases the queue lock while waiting. The token is
+                            // checked again under the lock, so a cancel from Dispose is seen here
+                            // or its PulseAll wakes the worker, and the continue lets it exit.
+                            if (!token.IsCancellationRequested)
+                            {
+                                Monitor.Wait(_queueSyncRoot);
+                            }
                             continue;
                         }
                     }
@@ -186,8 +190,8 @@ namespace BIT.DELO.RestApiManager.Managers
             try
             {
                 // Per-request timeout, 1 minute unless configured. It is registered below so
-                // Dispose can cancel requests that are in flight.
-                using (CancellationTokenSource cancelTokenSource = new CancellationTokenSource(_options.HttpClientCancellationTokenTimeout ?? TimeSpan.FromMinutes(1)))
+                // Dispose can cancel requests that are in flight, and the finally disposes it.
+                CancellationTokenSource cancelTokenSource = new CancellationTokenSource(_options.HttpClientCancellationTokenTimeout ?? TimeSpan.FromMinutes(1));
                 {
                     lock (_syncRoot)
                     {
@@ -273,6 +277,7 @@ namespace BIT.DELO.RestApiManager.Managers
                 {
                     return;
                 }
+                _isDisposed = true;
                 lock (_cancellationTokenSourceList)
                 {
                     foreach (CancellationTokenSource item in _cancellationTokenSourceList)
@@ -281,8 +286,6 @@ namespace BIT.DELO.RestApiManager.Managers
                     }
                 }
             }
-            // Outside _syncRoot, so a second concurrent call can pass the _isDisposed check before
-            // the flag is set at the end.
             _sendThreadCancellationTokenSource.Cancel();
             lock (_queueSyncRoot)
             {
@@ -295,7 +298,6 @@ namespace BIT.DELO.RestApiManager.Managers
             }
             Task.WaitAll(_tasks.ToArray());
             _sendThreadCancellationTokenSource.Dispose();
-            _isDisposed = true;
         }
     }
 }
