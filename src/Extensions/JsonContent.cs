@@ -45,9 +45,7 @@ namespace BIT.DELO.RestApiManager.Extensions
 
         public JsonContent1(object value, JsonSerializerOptions? options = default)
         {
-            // The returned task is not awaited, so the stream may be incomplete when Position is
-            // reset.
-            JsonSerializer.SerializeAsync(_stream, value, value.GetType(), options);
+            JsonSerializer.Serialize(_stream, value, value.GetType(), options);
             _stream.Position = 0;
         }
 

@@ -105,7 +105,7 @@ namespace BIT.DELO.RestApiManager.Managers
             await using (var stream = File.OpenRead(fullFileName))
             {
                 content = new byte[stream.Length];
-                await stream.ReadAsync(content, 0, content.Length);
+                await stream.ReadExactlyAsync(content, 0, content.Length);
             }
 
             var file = Path.GetFileName(fullFileName);
