@@ -191,7 +191,7 @@ namespace BIT.DELO.RestApiManager.Managers
             {
                 // Per-request timeout, 1 minute unless configured. It is registered below so
                 // Dispose can cancel requests that are in flight, and the finally disposes it.
-                CancellationTokenSource cancelTokenSource = new CancellationTokenSource(_options.HttpClientCancellationTokenTimeout ?? TimeSpan.FromMinutes(1));
+                CancellationTokenSource cancelTokenSource = thisCancellationTokenSource = new CancellationTokenSource(_options.HttpClientCancellationTokenTimeout ?? TimeSpan.FromMinutes(1));
                 {
                     lock (_syncRoot)
                     {
@@ -205,7 +205,6 @@ namespace BIT.DELO.RestApiManager.Managers
                         lock (_cancellationTokenSourceList)
                         {
                             _cancellationTokenSourceList.Add(cancelTokenSource);
-                            thisCancellationTokenSource = cancelTokenSource;
                         }
                     }
                     CancellationToken cancellationToken = cancelTokenSource.Token;
@@ -226,8 +225,8 @@ namespace BIT.DELO.RestApiManager.Managers
             }
             finally
             {
-                // Only set once registration succeeded. This removes the source before disposing
-                // it, so Dispose never cancels a disposed source.
+                // Set as soon as the source exists, so a refused send disposes it too. This removes
+                // the source before disposing it, so Dispose never cancels a disposed source.
                 if (thisCancellationTokenSource != null)
                 {
                     lock (_cancellationTokenSourceList)
