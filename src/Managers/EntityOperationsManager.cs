@@ -106,7 +106,7 @@ namespace BIT.DELO.RestApiManager.Managers
 
             // Children are walked after the root command is added, so the parent's create precedes
             // its children's in the package and child identifiers can refer to it.
-            BuildCreteToExpand(new[] { entity }, builder, ref tmpNumber);
+            BuildCreateToExpand(new[] { entity }, builder, ref tmpNumber);
 
             return await GetPackageResponse(builder);
         }
@@ -117,7 +117,7 @@ namespace BIT.DELO.RestApiManager.Managers
         /// the path from root to the current entity; its last element is the one being expanded.
         /// Null lists and non-entity items are skipped.
         /// </summary>
-        private static void BuildCreteToExpand(IReadOnlyCollection<BaseApiEntity> entities, PackageCommandBuilder builder, ref long tmpNumber)
+        private static void BuildCreateToExpand(IReadOnlyCollection<BaseApiEntity> entities, PackageCommandBuilder builder, ref long tmpNumber)
         {
             var currentEntity = entities.Last();
 
@@ -139,7 +139,7 @@ namespace BIT.DELO.RestApiManager.Managers
 
                     // Recursion is depth-first, so a child's own descendants are emitted before
                     // its next sibling, all sharing one counter through ref.
-                    BuildCreteToExpand(newEntities, builder, ref tmpNumber);
+                    BuildCreateToExpand(newEntities, builder, ref tmpNumber);
                 }
             }
         }
@@ -212,7 +212,7 @@ namespace BIT.DELO.RestApiManager.Managers
                     if (!innerEntity.Fields.ContainsKey(innerEntity.GetIdentifierName()) || innerEntity.Fields[innerEntity.GetIdentifierName()] == null || innerEntity.Fields[innerEntity.GetIdentifierName()].ToString() == "0")
                     {
                         ProcessCreate(builder, newEntities, currentEntity, innerEntity, ref tmpNumber);
-                        BuildCreteToExpand(newEntities, builder, ref tmpNumber);
+                        BuildCreateToExpand(newEntities, builder, ref tmpNumber);
                     }
                     else
                     {

@@ -19,7 +19,7 @@ namespace BIT.DELO.RestApiManager.Managers
     {
         private readonly IRequestSenderManager _requestManager;
         private readonly IRequestManagerOptions _options;
-        private readonly IFindManager _findanager;
+        private readonly IFindManager _findManager;
 
         private const string LoginUrlPartRestApi = "CoreHost/auth/api/Login";
         private const string LogoffUrlPartRestApi = "CoreHost/auth/api/Logoff";
@@ -40,11 +40,11 @@ namespace BIT.DELO.RestApiManager.Managers
         private string _userLogin;
         private string _userPassword;
 
-        public LoginManager(IRequestSenderManager requestManager, IRequestManagerOptions options, IFindManager findanager)
+        public LoginManager(IRequestSenderManager requestManager, IRequestManagerOptions options, IFindManager findManager)
         {
             _requestManager = requestManager;
             _options = options;
-            _findanager = findanager;
+            _findManager = findManager;
             _requestManager.SessionStateChanged += RequestManager_SessionStateChanged;
         }
 
@@ -116,7 +116,7 @@ namespace BIT.DELO.RestApiManager.Managers
                         {
                             if (string.IsNullOrWhiteSpace(loginResult.UserId))
                             {
-                                var findUser = await _findanager.FindAsync<USER_CL>(
+                                var findUser = await _findManager.FindAsync<USER_CL>(
                                     new Dictionary<string, string> { { "CLASSIF_NAME", " =\"" + userLogin + "\" " } }, null);
                                 if (findUser.Success && findUser.Entities != null && findUser.Entities.Count() == 1)
                                 {
