@@ -99,28 +99,27 @@ namespace BIT.DELO.RestApiManager.Managers
                 CookieContainer = _cookieContainer,
                 ClientCertificateOptions = ClientCertificateOption.Manual,
                 CheckCertificateRevocationList = false,
-                ServerCertificateCustomValidationCallback = (sender2, certificate, chain, sslPolicyErrors) => sslPolicyErrors == SslPolicyErrors.None
+                ServerCertificateCustomValidationCallback = (sender, certificate, chain, sslPolicyErrors) => sslPolicyErrors == SslPolicyErrors.None
             };
             using HttpClient httpClient = new HttpClient(clientHandler);
             {
                 httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
                 if (_options.HttpClientTimeout != null)
                 {
-                    httpClient.Timeout = TimeSpan.FromTicks(_options.HttpClientTimeout.Value.Ticks);
+                    httpClient.Timeout = _options.HttpClientTimeout.Value;
                 }
                 else
                 {
                     // The default overall timeout is 3 minutes. The per-request token in
                     // SendAsync, by default 1 minute, usually cancels first.
-                    httpClient.Timeout = TimeSpan.FromMinutes(3);
+                    httpClient.Timeout = TimeSpan.FromMinutes(DefaultTimeout);
                 }
                 while (!token.IsCancellationRequested)
                 {
                     IRequestPackage package;
                     lock (_queueSyncRoot)
                     {
-                        bool isDequeue = _packagesQueue.TryDequeue(out package);
-                        if (isDequeue == false)
+                        if (!_packagesQueue.TryDequeue(out package))
                         {
                             // Monitor.Wait releases the queue lock while waiting. The token is
                             // checked again under the lock, so a cancel from Dispose is seen here
@@ -191,7 +190,7 @@ namespace BIT.DELO.RestApiManager.Managers
             {
                 // Per-request timeout, 1 minute unless configured. It is registered below so
                 // Dispose can cancel requests that are in flight, and the finally disposes it.
-                CancellationTokenSource cancelTokenSource = thisCancellationTokenSource = new CancellationTokenSource(_options.HttpClientCancellationTokenTimeout ?? TimeSpan.FromMinutes(1));
+                thisCancellationTokenSource = new CancellationTokenSource(_options.HttpClientCancellationTokenTimeout ?? TimeSpan.FromMinutes(1));
                 {
                     lock (_syncRoot)
                     {
@@ -204,10 +203,10 @@ namespace BIT.DELO.RestApiManager.Managers
                         }
                         lock (_cancellationTokenSourceList)
                         {
-                            _cancellationTokenSourceList.Add(cancelTokenSource);
+                            _cancellationTokenSourceList.Add(thisCancellationTokenSource);
                         }
                     }
-                    CancellationToken cancellationToken = cancelTokenSource.Token;
+                    CancellationToken cancellationToken = thisCancellationTokenSource.Token;
                     HttpResponseMessage sendResult = await SendAsync(package, httpClient, cancellationToken);
                     // For an unknown PackageType the inner SendAsync returns null, so this line
                     // throws and the catch turns it into a failed response.
