@@ -92,14 +92,14 @@ public class PackageCommandBuilder : IPackageCommandBuilder
         // a changed field with the same key would make Add throw.
         if (url.EndsWith("_List", StringComparison.OrdinalIgnoreCase))
         {
-            var af = new Dictionary<string, object?>
+            var fieldsWithIdentifier = new Dictionary<string, object?>
             {
                 { lastEntity.GetIdentifierName(), lastEntity.GetIdentifierValue() }
             };
             foreach (var item in changedFields)
-                af.Add(item.Key, item.Value);
+                fieldsWithIdentifier.Add(item.Key, item.Value);
 
-            changedFields = af;
+            changedFields = fieldsWithIdentifier;
         }
 
         var changedApiFields = ParametersHelper.ToDynamicObject(changedFields);

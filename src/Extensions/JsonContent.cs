@@ -52,9 +52,7 @@ namespace BIT.DELO.RestApiManager.Extensions
         protected override Task SerializeToStreamAsync(Stream stream, TransportContext? context)
         {
             _stream.CopyTo(stream);
-            var tsc = new TaskCompletionSource<object?>();
-            tsc.SetResult(null);
-            return tsc.Task;
+            return Task.CompletedTask;
         }
 
         protected override bool TryComputeLength(out long length)

@@ -39,7 +39,7 @@ namespace BIT.DELO.RestApiManager.Managers
             await _requestManager.SendPackageAsync(package);
             return ResponseHelper.GetResult<TEntity>(package.Result);
         }
-        public async Task<IEntitiesRequestAnswer<DOC_RC>> GetRcTemplate(string dueDocGroup, System.DateTime docDate, string cardId, IEnumerable<string>? expand = null)
+        public async Task<IEntitiesRequestAnswer<DOC_RC>> GetRcTemplate(string dueDocGroup, DateTime docDate, string cardId, IEnumerable<string>? expand = null)
         {
             // regParams is a JSON object wrapped in single quotes. DOC_DATE takes only the date
             // part, with the time set to midnight, formatted with the invariant culture so it does
@@ -57,7 +57,7 @@ namespace BIT.DELO.RestApiManager.Managers
             }
             return await GetTemplate<DOC_RC>("API_Build_DOC_RC", queryParameters);
         }
-        public async Task<IEntitiesRequestAnswer<PRJ_RC>> GetPrjRcTemplate(string dueDocGroup, System.DateTime docDate, IEnumerable<string>? expand = null)
+        public async Task<IEntitiesRequestAnswer<PRJ_RC>> GetPrjRcTemplate(string dueDocGroup, DateTime docDate, IEnumerable<string>? expand = null)
         {
             Dictionary<string, string> queryParameters = new Dictionary<string, string>
             {
@@ -83,7 +83,7 @@ namespace BIT.DELO.RestApiManager.Managers
                 {
                     EventLimitType.Upper => "EvntFirst",
                     EventLimitType.Lower => "EvntLast",
-                    _ => throw new System.ArgumentOutOfRangeException(nameof(limitType), limitType, null)
+                    _ => throw new ArgumentOutOfRangeException(nameof(limitType), limitType, null)
                 };
                 string resultUrl = UrlHelper.MakeUrl(_options.HostUrl, $"{_options.UriPrefix}/{operation}");
                 RequestPackage package = new(resultUrl);

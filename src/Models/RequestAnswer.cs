@@ -64,8 +64,7 @@ public class RequestAnswer : IRequestAnswer
     {
     }
 
-    public bool
-        Success
+    public bool Success
     {
         get
         {

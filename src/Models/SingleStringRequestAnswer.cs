@@ -29,16 +29,15 @@ namespace BIT.DELO.RestApiManager.Models
         /// <summary>
         /// Конструктор ответа с успешным результатом
         /// </summary>
-        /// <param name="fileName"></param>
+        /// <param name="value"></param>
         /// <param name="statusCode"></param>
-        public SingleStringRequestAnswer(string fileName, HttpStatusCode statusCode)
+        public SingleStringRequestAnswer(string value, HttpStatusCode statusCode)
             : base(statusCode: statusCode)
         {
             // The success constructor passes no error message or exception to the base, so only
-            // this overload sets Value; every error overload leaves it null. The parameter is
-            // named fileName, but any single string returned by a request is stored here
-            // unchanged.
-            Value = fileName;
+            // this overload sets Value; every error overload leaves it null. Any single string
+            // returned by a request is stored here unchanged.
+            Value = value;
         }
 
         /// <summary>
