@@ -8,7 +8,7 @@ using Newtonsoft.Json;
 internal class RawApiAnswerPackage<T>
 {
     /// <summary>
-    /// Same JSON mapping as the generic version below, but Value is an untyped object.
+    /// Same JSON mapping as the untyped version below, but Value is of type T.
     /// </summary>
     [JsonProperty("odata.metadata")]
     public string Metadata { get; set; }

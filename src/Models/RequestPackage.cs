@@ -7,7 +7,7 @@ using System.Threading;
 using BIT.DELO.RestApiManager.Interfaces;
 
 /// <summary>
-///     Пакет, который передается на отправку в <see cref="IRequestSender" />
+///     Пакет, который передается на отправку в <see cref="IRequestSenderManager" />
 /// </summary>
 internal class RequestPackage : IRequestPackage
 {

@@ -7,8 +7,8 @@ using System.Text;
 using BIT.DELO.RestApiManager.Interfaces;
 
 /// <summary>
-///     Ответ на <see cref="RequestPackage" /> при помощи <see cref="IRequestSender" />
-///     Передается от отправителя к <see cref="RequestController" />. После получения, освобождается Sender для выполнения следующего
+///     Ответ на <see cref="RequestPackage" /> при помощи <see cref="IRequestSenderManager" />
+///     Передается от отправителя в <see cref="IRequestPackage.Result" />. После получения, освобождается Sender для выполнения следующего
 ///     пакета
 /// </summary>
 internal class SendResponse : ISendResponse

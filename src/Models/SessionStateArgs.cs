@@ -5,12 +5,12 @@ using System;
 using BIT.DELO.RestApiManager.Interfaces;
 
 /// <summary>
-///     Аргументы присвоения значения свойству <see cref="IRequestManager.LastSessionState" />
+///     Аргументы события <see cref="IRestApiManager.SessionStateChanged" />
 /// </summary>
 public class SessionStateArgs : EventArgs
 {
     /// <summary>
-    /// Carries the session state reported to LastSessionState handlers.
+    /// Carries the session state reported to SessionStateChanged handlers.
     /// </summary>
     public SessionStateArgs(bool sessionActive)
     {
